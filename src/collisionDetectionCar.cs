@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class collisionDetectionCar : MonoBehaviour {
+	public GameObject car;
+	public static bool CarColliosion = false;
+	// Use this for initialization
+	void Start () {
+	
+	}
+
+	void OnCollisionEnter(Collision col)
+	{
+		if(col.collider.gameObject.name =="car work")
+		{
+			// Stays true once set; nothing here resets it.
+			CarColliosion = true;
+		}
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}

@@ -1,0 +1,244 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Moves the object from joystick input each IMGUI event, plays a looping engine clip while the
+/// stick is off centre, and resets shared shot state once the rigidbody nearly stops.
+/// </summary>
+public class shooterScript : MonoBehaviour
+{
+    // Useful constants.
+    public const float ScreenWidth = 1280.0f;
+    /// <summary>
+    /// Reference resolution for the IMGUI scale; on a 1920x1200 screen the matrix scales by 1.5 on
+    /// both axes.
+    /// </summary>
+    public const float ScreenHeight = 800.0f;
+
+    public float pressButtonForce = 1;
+
+    public GUISkin skin;
+
+    public static bool buttonRelease1;
+    public static bool buttonRelease2;
+
+    // Point to touch the screen
+    public Vector3 point;
+
+    // Velocity of golf ball
+    public Vector3 velocity;
+
+    // Arrow on which ball is placed
+    public Transform pointArrow;
+
+    private float minCheck = 5;
+
+    public float force;
+
+    // Total number of hits
+    public static int TotalStokes;
+
+    public static float PressTime = 1.0f;
+
+    public float progreelengthh = 310;
+
+    public static bool once;
+
+    public static bool resetGame;
+
+    public static float gameTime = 30.0f;
+
+    // Show power bar of ball on the game
+    public Texture progressbarOuterr;
+
+    // Show power bar of ball on the game
+    public Texture progressInnerr;
+
+    // Sound played while moving
+    public AudioClip hitSound;
+
+    // Progress inner texture for progress width(back bar)
+    public Texture poewer2;
+
+    // Access sphere game object
+    public GameObject sphere;
+
+    public Joystick joystick;
+
+    // Use this for initialization
+    void Start()
+    {
+        audio.volume = 0.1f;
+
+        // Total hitstrokes will be zero at start
+        TotalStokes = 0;
+
+        buttonRelease1 = false;
+        buttonRelease2 = false;
+
+        once = false;
+        resetGame = false;
+    }
+
+    void Awake()
+    {
+    }
+
+    void OnGUI()
+    {
+        // Set a matrix which will handle scaling the IMGUI.
+        var Guimatrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(Screen.width / ScreenWidth, Screen.height / ScreenHeight, 1));
+        // Must be set before any GUI call in this method so every item drawn afterwards uses the
+        // scaled coordinates.
+        GUI.matrix = Guimatrix;
+
+        // This is our style for the IMGUI items. It is the same as the label type.
+        GUIStyle thisStyle = new GUIStyle(GUI.skin.label);
+
+        if (!cameraScript.gamePauseButton && nextLevel.loadNextLevel == 0 && cameraScript.GameTime >= 1)
+        {
+            
+        }
+        // Input only counts when not paused, no level load is pending and at least one second of
+        // game time remains.
+        if (!cameraScript.gamePauseButton && nextLevel.loadNextLevel == 0 && cameraScript.GameTime >= 1)
+        {
+            // Forward needs the stick pushed fully up (y exactly 1) with only slight sideways
+            // tilt, within plus or minus 0.8.
+            if (joystick.position.y == 1 && joystick.position.x >= -0.8f && joystick.position.x <= 0.8f && !buttonRelease2)
+            {
+                // After a collision the flag is cleared and the sphere gets a single push, so the
+                // push fires once per collision, not once per event.
+                if (collisionDetectionCar.CarColliosion)
+                {
+                    collisionDetectionCar.CarColliosion = false;
+                    sphere.rigidbody.AddForce(Vector3.forward * 40);
+                    Debug.Log("Reset");
+                }
+                // OnGUI can run several times per frame, so this step of 0.1 units may be applied
+                // more than once in a frame.
+                transform.Translate(Vector3.forward * 0.1f);
+            }
+            if (joystick.position.y == -1 && joystick.position.x >= -0.3f && joystick.position.x <= 0.3f && !buttonRelease2)
+            {
+                if (collisionDetectionCar.CarColliosion)
+                {
+                    collisionDetectionCar.CarColliosion = false;
+                    sphere.rigidbody.AddForce(Vector3.back * 40);
+                }
+                transform.Translate(Vector3.back * 0.1f);
+              
+            }
+            // Turning left needs x exactly -1 and y from 0 to 1; a turn also creeps forward by
+            // 0.01 units.
+            if (joystick.position.x == -1 && joystick.position.y <= 1 && joystick.position.y >= 0f && !buttonRelease2)
+            {
+                if (collisionDetectionCar.CarColliosion)
+                {
+                    collisionDetectionCar.CarColliosion = false;
+                    sphere.rigidbody.AddForce(Vector3.forward * 40);
+                    sphere.transform.RotateAround(transform.position, Vector3.up, -0.5f);
+                }
+
+                transform.Translate(Vector3.forward * 0.01f);
+                // Rotates about the object's own position, so it turns in place by 0.5 degrees per
+                // call.
+                transform.RotateAround(transform.position, Vector3.up, -0.5f);
+              
+            }
+            if (joystick.position.x == 1 && joystick.position.y <= 1 && joystick.position.y >= 0f && !buttonRelease2)
+            {
+                if (collisionDetectionCar.CarColliosion)
+                {
+                    collisionDetectionCar.CarColliosion = false;
+                    sphere.rigidbody.AddForce(Vector3.forward * 40);
+                    sphere.transform.RotateAround(transform.position, Vector3.up, 0.5f);
+                }
+                transform.Translate(Vector3.forward * 0.01f);
+                transform.RotateAround(transform.position, Vector3.up, 0.5f);
+            }
+            // Reverse with the stick to the right turns the opposite way to forward right, like a
+            // car backing up.
+            if (joystick.position.y == -1 && joystick.position.x <= 1 && joystick.position.x >= 0.4f && !buttonRelease2)
+            {
+                if (collisionDetectionCar.CarColliosion)
+                {
+                    collisionDetectionCar.CarColliosion = false;
+                    sphere.rigidbody.AddForce(Vector3.back * 40);
+                    sphere.transform.RotateAround(transform.position, Vector3.up, -0.5f);
+                }
+                transform.Translate(Vector3.back * 0.01f);
+                transform.RotateAround(transform.position, Vector3.up, -0.5f);
+            }
+            if (joystick.position.y == -1 && joystick.position.x >= -1f && joystick.position.x <= -0.4f && !buttonRelease2)
+            {
+                if (collisionDetectionCar.CarColliosion)
+                {
+                    collisionDetectionCar.CarColliosion = false;
+                    sphere.rigidbody.AddForce(Vector3.back * 40);
+                    sphere.transform.RotateAround(transform.position, Vector3.up, 0.5f);
+                }
+
+                transform.Translate(Vector3.back * 0.01f);
+                transform.RotateAround(transform.position, Vector3.up, 0.5f);
+               
+            }
+        }
+
+        if (audio.isPlaying && joystick.position.x == 0 &&  joystick.position.y == 0)
+        {
+            audio.Stop();
+        }
+       
+        // Both axes must be non-zero, so a stick held exactly on one axis does not start the
+        // sound; a stored "sound" setting of 0 means sound is on.
+        if (!audio.isPlaying &&  joystick.position.x != 0 && joystick.position.y != 0 && PlayerPrefs.GetInt("sound") == 0)
+        {
+            audio.clip = hitSound;
+            audio.loop = true;
+            audio.Play();
+        }
+        else
+        {
+            // Clearing loop on other events lets a clip already playing finish its current pass.
+            audio.loop = false;
+        }
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+       // Once a shot is in progress (once is true), speeds at or below 1.3 count as stopped.
+       if (rigidbody.velocity.magnitude <= 1.3 && once)
+        {
+            // The zero check keeps the reset from running again in frames where the body is
+            // already still.
+            if (rigidbody.velocity.magnitude != 0)
+            {
+                rigidbody.velocity = new Vector3(0, 0, 0);
+                rigidbody.angularVelocity = Vector3.zero;
+                buttonRelease1 = false;
+                buttonRelease2 = false;
+                resetGame = true;
+                pressButtonForce = 1;
+                cameraScript.timeDelay = 1;
+                cameraScript.destroyMyBall = false;
+                cameraScript.instiatemyStuff = false;
+                cameraScript.blockMyCurser = false;
+                PressTime = 1.0f;
+                once = false;
+                Debug.Log("Now intiate");
+            }
+        }
+    }
+
+    private void move_my_ball_one_time()
+    {
+        // The arrow's yaw in degrees, from 0 to 360, is stored as the shot force.
+        force = pointArrow.transform.eulerAngles.y;
+        TotalStokes++;
+        GameObject camera = GameObject.FindWithTag("MainCamera");
+        once = true;
+        PressTime = 1.0f;
+    }
+}
