@@ -1,0 +1,8 @@
+// Stand-in for the Google Mobile Ads plugin's AdSize: an empty class, as the plugin's interfaces
+// in src/ only name it and nothing calls them.
+namespace GoogleMobileAds.Api
+{
+    public class AdSize
+    {
+    }
+}
