@@ -270,8 +270,8 @@ public class cameraScript : MonoBehaviour
 
         GUI.DrawTexture(new Rect(1010, 100, 270, 54), HitsTexture);
         GUI.Label(new Rect(1125, 40, 250, 80), "TIME", bb);
-        // Leading "0" assumes under ten minutes; seconds get no padding, so 65 s shows "01:5".
-        GUI.Label(new Rect(1120, 98, 250, 80), "0" + minutes + ":" + seconds, bb);
+        // Leading "0" assumes under ten minutes; seconds get two digits, so 65 s shows "01:05".
+        GUI.Label(new Rect(1120, 98, 250, 80), "0" + minutes + ":" + seconds.ToString("00"), bb);
 
         // The pause button is hidden once time is nearly out or the level is cleared, so pause
         // cannot stack on those screens.

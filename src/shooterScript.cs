@@ -190,9 +190,8 @@ public class shooterScript : MonoBehaviour
             audio.Stop();
         }
        
-        // Both axes must be non-zero, so a stick held exactly on one axis does not start the
-        // sound; a stored "sound" setting of 0 means sound is on.
-        if (!audio.isPlaying &&  joystick.position.x != 0 && joystick.position.y != 0 && PlayerPrefs.GetInt("sound") == 0)
+        // Either axis off centre starts the sound; a stored "sound" setting of 0 means sound is on.
+        if (!audio.isPlaying && (joystick.position.x != 0 || joystick.position.y != 0) && PlayerPrefs.GetInt("sound") == 0)
         {
             audio.clip = hitSound;
             audio.loop = true;
