@@ -1,13 +1,12 @@
-// Stand-in for the Heyzap ads SDK: no ads are shown; each call writes one line to standard output.
-using System;
-
+// Stand-in for the Heyzap ads SDK: no ads are shown; each call writes one line to standard output
+// through the engine stand-in's Host.Say, as every other stand-in line is written.
 public static class HeyzapAds
 {
     public const int FLAG_NO_OPTIONS = 1;
 
     public static void start(string publisherId, int flags)
     {
-        Console.WriteLine("ad: start " + publisherId);
+        UnityEngine.Host.Say("ad: start " + publisherId);
     }
 }
 
@@ -15,7 +14,7 @@ public static class HZInterstitialAd
 {
     public static void show(string tag)
     {
-        Console.WriteLine("ad: interstitial show " + tag);
+        UnityEngine.Host.Say("ad: interstitial show " + tag);
     }
 }
 
@@ -23,6 +22,6 @@ public static class HZVideoAd
 {
     public static void fetch(string tag)
     {
-        Console.WriteLine("ad: video fetch " + tag);
+        UnityEngine.Host.Say("ad: video fetch " + tag);
     }
 }
