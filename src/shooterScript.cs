@@ -2,8 +2,9 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Moves the object from joystick input each IMGUI event, plays a looping engine clip while the
-/// stick is off centre, and resets shared shot state once the rigidbody nearly stops.
+/// Moves the object from joystick input once a frame, on the IMGUI repaint event, plays a looping
+/// engine clip while the stick is off centre, and resets shared shot state once the rigidbody
+/// nearly stops.
 /// </summary>
 public class shooterScript : MonoBehaviour
 {
@@ -100,9 +101,12 @@ public class shooterScript : MonoBehaviour
             
         }
         // Input only counts when not paused, no level load is pending and at least one second of
-        // game time remains.
-        if (!cameraScript.gamePauseButton && nextLevel.loadNextLevel == 0 && cameraScript.GameTime >= 1)
+        // game time remains; only the repaint event moves, as OnGUI runs several times a frame.
+        if (!cameraScript.gamePauseButton && nextLevel.loadNextLevel == 0 && cameraScript.GameTime >= 1 && Event.current.type == EventType.Repaint)
         {
+            // Steps below are per thirtieth of a second, the mobile default frame rate, scaled by
+            // the frame's length so the speed is the same at any frame rate.
+            float step = Time.deltaTime * 30;
             // Forward needs the stick pushed fully up (y exactly 1) with only slight sideways
             // tilt, within plus or minus 0.8.
             if (joystick.position.y == 1 && joystick.position.x >= -0.8f && joystick.position.x <= 0.8f && !buttonRelease2)
@@ -115,9 +119,7 @@ public class shooterScript : MonoBehaviour
                     sphere.rigidbody.AddForce(Vector3.forward * 40);
                     Debug.Log("Reset");
                 }
-                // OnGUI can run several times per frame, so this step of 0.1 units may be applied
-                // more than once in a frame.
-                transform.Translate(Vector3.forward * 0.1f);
+                transform.Translate(Vector3.forward * 0.1f * step);
             }
             if (joystick.position.y == -1 && joystick.position.x >= -0.3f && joystick.position.x <= 0.3f && !buttonRelease2)
             {
@@ -126,11 +128,11 @@ public class shooterScript : MonoBehaviour
                     collisionDetectionCar.CarColliosion = false;
                     sphere.rigidbody.AddForce(Vector3.back * 40);
                 }
-                transform.Translate(Vector3.back * 0.1f);
+                transform.Translate(Vector3.back * 0.1f * step);
               
             }
             // Turning left needs x exactly -1 and y from 0 to 1; a turn also creeps forward by
-            // 0.01 units.
+            // 0.01 units a step.
             if (joystick.position.x == -1 && joystick.position.y <= 1 && joystick.position.y >= 0f && !buttonRelease2)
             {
                 if (collisionDetectionCar.CarColliosion)
@@ -140,10 +142,10 @@ public class shooterScript : MonoBehaviour
                     sphere.transform.RotateAround(transform.position, Vector3.up, -0.5f);
                 }
 
-                transform.Translate(Vector3.forward * 0.01f);
-                // Rotates about the object's own position, so it turns in place by 0.5 degrees per
-                // call.
-                transform.RotateAround(transform.position, Vector3.up, -0.5f);
+                transform.Translate(Vector3.forward * 0.01f * step);
+                // Rotates about the object's own position, so it turns in place by 0.5 degrees a
+                // step.
+                transform.RotateAround(transform.position, Vector3.up, -0.5f * step);
               
             }
             if (joystick.position.x == 1 && joystick.position.y <= 1 && joystick.position.y >= 0f && !buttonRelease2)
@@ -154,8 +156,8 @@ public class shooterScript : MonoBehaviour
                     sphere.rigidbody.AddForce(Vector3.forward * 40);
                     sphere.transform.RotateAround(transform.position, Vector3.up, 0.5f);
                 }
-                transform.Translate(Vector3.forward * 0.01f);
-                transform.RotateAround(transform.position, Vector3.up, 0.5f);
+                transform.Translate(Vector3.forward * 0.01f * step);
+                transform.RotateAround(transform.position, Vector3.up, 0.5f * step);
             }
             // Reverse with the stick to the right turns the opposite way to forward right, like a
             // car backing up.
@@ -167,8 +169,8 @@ public class shooterScript : MonoBehaviour
                     sphere.rigidbody.AddForce(Vector3.back * 40);
                     sphere.transform.RotateAround(transform.position, Vector3.up, -0.5f);
                 }
-                transform.Translate(Vector3.back * 0.01f);
-                transform.RotateAround(transform.position, Vector3.up, -0.5f);
+                transform.Translate(Vector3.back * 0.01f * step);
+                transform.RotateAround(transform.position, Vector3.up, -0.5f * step);
             }
             if (joystick.position.y == -1 && joystick.position.x >= -1f && joystick.position.x <= -0.4f && !buttonRelease2)
             {
@@ -179,8 +181,8 @@ public class shooterScript : MonoBehaviour
                     sphere.transform.RotateAround(transform.position, Vector3.up, 0.5f);
                 }
 
-                transform.Translate(Vector3.back * 0.01f);
-                transform.RotateAround(transform.position, Vector3.up, 0.5f);
+                transform.Translate(Vector3.back * 0.01f * step);
+                transform.RotateAround(transform.position, Vector3.up, 0.5f * step);
                
             }
         }

@@ -4,22 +4,29 @@ using Xunit;
 public class DriveTests
 {
     [Fact]
-    public void StickDrivesForwardBackTurnsAndBacksRound()
+    public void StickDrivesForwardBackTurnsAndBacksRoundAtOneSpeedAtAnyFrameRate()
     {
         Play.Level1("hold 300 600", "hold 300 500");
         Transform car = Play.Find("car work");
-        Assert.Equal(0.1, car.position.z, 4);
-        Play.Then("hold 300 700");
         Assert.Equal(0, car.position.z, 4);
-        Play.Then("hold 200 600");
-        Assert.Equal(359.5, car.eulerAngles.y, 3);
-        Play.Then("hold 400 600", "hold 400 600");
-        Assert.Equal(0.5, car.eulerAngles.y, 3);
-        Play.Then("hold 400 700");
-        Assert.Equal(0, car.eulerAngles.y, 3);
-        Play.Then("hold 200 700");
-        Assert.Equal(0.5, car.eulerAngles.y, 3);
-        Assert.True(car.position.z < 0.02f);
+        Play.Then("wait 1");
+        Assert.Equal(3, car.position.z, 3);
+        for (int i = 0; i < 60; i++)
+        {
+            Host.Frame(1f / 60);
+        }
+        Assert.Equal(6, car.position.z, 3);
+        Play.Then("hold 300 700", "wait 2");
+        Assert.Equal(0, car.position.z, 3);
+        Play.Then("hold 200 600", "wait 1");
+        Assert.Equal(345, car.eulerAngles.y, 2);
+        Play.Then("hold 400 600", "wait 2");
+        Assert.Equal(15, car.eulerAngles.y, 2);
+        Play.Then("hold 400 700", "wait 1");
+        Assert.Equal(0, car.eulerAngles.y, 2);
+        Play.Then("hold 200 700", "wait 1");
+        Assert.Equal(15, car.eulerAngles.y, 2);
+        Assert.True(car.position.z < 0.3f);
     }
 
     [Fact]

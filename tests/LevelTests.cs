@@ -14,7 +14,7 @@ public class LevelTests
         Play.Then("hold 300 600", "hold 300 500", "wait 1", "release");
         Vector3 car = Play.Find("car work").position;
         Transform camera = Play.Find("Main Camera");
-        Assert.True(car.z > 3);
+        Assert.Equal(3, car.z, 3);
         Assert.Equal(car.z - 12, camera.position.z, 3);
         Assert.Equal(car.y + 5, camera.position.y, 3);
         Assert.Equal(8.27, camera.eulerAngles.x, 2);
@@ -48,10 +48,11 @@ public class LevelTests
     }
 
     [Fact]
-    public void NoStickInputMovesTheCarWhilePaused()
+    public void NoStickInputMovesTheCarOrBallWhilePaused()
     {
-        Play.Level1("tap 1195 703", "hold 300 600", "hold 300 500", "wait 0");
+        Play.Level1("hit Sphere car work", "tap 1195 703", "hold 300 600", "hold 300 500", "wait 1");
         Assert.Equal(0, Play.Find("car work").position.z);
+        Assert.Equal(0, Play.Find("Sphere").rigidbody.velocity.z);
     }
 
     [Fact]

@@ -32,6 +32,18 @@ namespace UnityEngine
         }
     }
 
+    /// <summary>The host runs OnGUI once a frame, so each call is that frame's repaint.</summary>
+    public class Event
+    {
+        public static Event current { get; } = new Event();
+        public EventType type => EventType.Repaint;
+    }
+
+    public enum EventType
+    {
+        Repaint
+    }
+
     public class GUIStyleState
     {
         public Color textColor;
