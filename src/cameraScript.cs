@@ -361,9 +361,11 @@ public class cameraScript : MonoBehaviour
 		}
         if (nextLevel.loadNextLevel == 1)
         {
-            // Time.deltaTime is added per OnGUI event, not per frame, so this value grows faster
-            // than real seconds.
-            nextLevel.timeAfterhole += Time.deltaTime;
+            // Added on the repaint event only, once a frame, as OnGUI runs several times a frame.
+            if (Event.current.type == EventType.Repaint)
+            {
+                nextLevel.timeAfterhole += Time.deltaTime;
+            }
 
             GUI.DrawTexture(new Rect(0, 0, 1280, 800), background);
             GUI.DrawTexture(new Rect(290, 100, 648, 93), LevelClearedTexture);
@@ -381,12 +383,15 @@ public class cameraScript : MonoBehaviour
                     }
                 }
             }
-            // Stops the countdown in Update so the score stays fixed.
-            gameEnded = true;
-           
             // Score is the remaining whole seconds; 42.7 s left gives 42.
             Gamescore = Mathf.Floor(GameTime);
-            highScoreFinder();
+            // Saved on the first call only, so the label keeps the best from before this score.
+            if (!gameEnded)
+            {
+                highScoreFinder();
+            }
+            // Stops the countdown in Update so the score stays fixed.
+            gameEnded = true;
             GUI.Label(new Rect(460, 340, 340, 80), "SCORE: "+Gamescore, bbb);
             GUI.Label(new Rect(460, 250, 340, 80), "HIGHSCORE: " + highScore, bbb);
 

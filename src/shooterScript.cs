@@ -212,24 +212,19 @@ public class shooterScript : MonoBehaviour
        // Once a shot is in progress (once is true), speeds at or below 1.3 count as stopped.
        if (rigidbody.velocity.magnitude <= 1.3 && once)
         {
-            // The zero check keeps the reset from running again in frames where the body is
-            // already still.
-            if (rigidbody.velocity.magnitude != 0)
-            {
-                rigidbody.velocity = new Vector3(0, 0, 0);
-                rigidbody.angularVelocity = Vector3.zero;
-                buttonRelease1 = false;
-                buttonRelease2 = false;
-                resetGame = true;
-                pressButtonForce = 1;
-                cameraScript.timeDelay = 1;
-                cameraScript.destroyMyBall = false;
-                cameraScript.instiatemyStuff = false;
-                cameraScript.blockMyCurser = false;
-                PressTime = 1.0f;
-                once = false;
-                Debug.Log("Now intiate");
-            }
+            rigidbody.velocity = new Vector3(0, 0, 0);
+            rigidbody.angularVelocity = Vector3.zero;
+            buttonRelease1 = false;
+            buttonRelease2 = false;
+            resetGame = true;
+            pressButtonForce = 1;
+            cameraScript.timeDelay = 1;
+            cameraScript.destroyMyBall = false;
+            cameraScript.instiatemyStuff = false;
+            cameraScript.blockMyCurser = false;
+            PressTime = 1.0f;
+            once = false;
+            Debug.Log("Now intiate");
         }
     }
 
