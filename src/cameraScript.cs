@@ -22,7 +22,7 @@ public class cameraScript : MonoBehaviour
 	public Transform flag;
     Vector3 abc = new Vector3(0, 0, 0);
     Rect rect = new Rect(Screen.width - 200, 0, 200, 200);
-    public static bool instiatemyStuff = false;
+    public static bool instantiateMyStuff = false;
     public static bool gamePauseButton = false;
     public static float timeDelay = 7;
     /// <summary>
@@ -43,8 +43,8 @@ public class cameraScript : MonoBehaviour
     public float heightDamping = 2.0f;
     public float rotationDamping = 3.0f;
     public GameObject game;
-    public static bool movment;
-    public static bool blockMyCurser;
+    public static bool movement;
+    public static bool blockMyCursor;
     public GameObject tempPointer;
     public GameObject Originalpointer;
     public bool instiateOnetime;
@@ -71,8 +71,8 @@ public class cameraScript : MonoBehaviour
      
         // Statics survive scene loads, so every flag is reset here or a restarted level would
         // inherit the last run's state.
-        movment = false;
-        blockMyCurser = false;
+        movement = false;
+        blockMyCursor = false;
         // Cleared here as well as in nextLevel.Start, so the cleared screen never shows on a fresh
         // level whichever Start runs first.
         nextLevel.loadNextLevel = 0;
@@ -462,7 +462,7 @@ public class cameraScript : MonoBehaviour
             destroyMyBall = true;
 
         }
-        if(shooterScript.resetGame == true && instiatemyStuff == false)
+        if(shooterScript.resetGame == true && instantiateMyStuff == false)
         {
 
             // The ball resets only when the delay rounds to 3 and the ball has fully stopped; the
@@ -473,9 +473,9 @@ public class cameraScript : MonoBehaviour
                 {
                     if (target.rigidbody.velocity.magnitude == 0)
                     {
-                        instiatemyStuff = true;
+                        instantiateMyStuff = true;
                         shooterScript.resetGame = false;
-                        movment = false;
+                        movement = false;
                     }
                     
                 }
@@ -504,11 +504,11 @@ public class cameraScript : MonoBehaviour
         {
             
             handler = true;
-            blockMyCurser = true;
+            blockMyCursor = true;
         }
         else
         {
-            blockMyCurser = false;
+            blockMyCursor = false;
         }
 
         // Pitch is fixed after LookAt so ball height changes never tilt the view.

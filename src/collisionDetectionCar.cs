@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class collisionDetectionCar : MonoBehaviour {
 	public GameObject car;
-	public static bool CarColliosion = false;
+	public static bool CarCollision = false;
 	// Use this for initialization
 	void Start () {
 	
@@ -13,7 +13,7 @@ public class collisionDetectionCar : MonoBehaviour {
 		if(col.collider.gameObject.name =="car work")
 		{
 			// Stays true once set; nothing here resets it.
-			CarColliosion = true;
+			CarCollision = true;
 		}
 		
 	}

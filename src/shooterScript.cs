@@ -37,7 +37,7 @@ public class shooterScript : MonoBehaviour
     public float force;
 
     // Total number of hits
-    public static int TotalStokes;
+    public static int TotalStrokes;
 
     public static float PressTime = 1.0f;
 
@@ -72,7 +72,7 @@ public class shooterScript : MonoBehaviour
         audio.volume = 0.1f;
 
         // Total hitstrokes will be zero at start
-        TotalStokes = 0;
+        TotalStrokes = 0;
 
         buttonRelease1 = false;
         buttonRelease2 = false;
@@ -113,9 +113,9 @@ public class shooterScript : MonoBehaviour
             {
                 // After a collision the flag is cleared and the sphere gets a single push, so the
                 // push fires once per collision, not once per event.
-                if (collisionDetectionCar.CarColliosion)
+                if (collisionDetectionCar.CarCollision)
                 {
-                    collisionDetectionCar.CarColliosion = false;
+                    collisionDetectionCar.CarCollision = false;
                     sphere.rigidbody.AddForce(Vector3.forward * 40);
                     Debug.Log("Reset");
                 }
@@ -123,9 +123,9 @@ public class shooterScript : MonoBehaviour
             }
             if (joystick.position.y == -1 && joystick.position.x >= -0.3f && joystick.position.x <= 0.3f && !buttonRelease2)
             {
-                if (collisionDetectionCar.CarColliosion)
+                if (collisionDetectionCar.CarCollision)
                 {
-                    collisionDetectionCar.CarColliosion = false;
+                    collisionDetectionCar.CarCollision = false;
                     sphere.rigidbody.AddForce(Vector3.back * 40);
                 }
                 transform.Translate(Vector3.back * 0.1f * step);
@@ -135,9 +135,9 @@ public class shooterScript : MonoBehaviour
             // 0.01 units a step.
             if (joystick.position.x == -1 && joystick.position.y <= 1 && joystick.position.y >= 0f && !buttonRelease2)
             {
-                if (collisionDetectionCar.CarColliosion)
+                if (collisionDetectionCar.CarCollision)
                 {
-                    collisionDetectionCar.CarColliosion = false;
+                    collisionDetectionCar.CarCollision = false;
                     sphere.rigidbody.AddForce(Vector3.forward * 40);
                     sphere.transform.RotateAround(transform.position, Vector3.up, -0.5f);
                 }
@@ -150,9 +150,9 @@ public class shooterScript : MonoBehaviour
             }
             if (joystick.position.x == 1 && joystick.position.y <= 1 && joystick.position.y >= 0f && !buttonRelease2)
             {
-                if (collisionDetectionCar.CarColliosion)
+                if (collisionDetectionCar.CarCollision)
                 {
-                    collisionDetectionCar.CarColliosion = false;
+                    collisionDetectionCar.CarCollision = false;
                     sphere.rigidbody.AddForce(Vector3.forward * 40);
                     sphere.transform.RotateAround(transform.position, Vector3.up, 0.5f);
                 }
@@ -163,9 +163,9 @@ public class shooterScript : MonoBehaviour
             // car backing up.
             if (joystick.position.y == -1 && joystick.position.x <= 1 && joystick.position.x >= 0.4f && !buttonRelease2)
             {
-                if (collisionDetectionCar.CarColliosion)
+                if (collisionDetectionCar.CarCollision)
                 {
-                    collisionDetectionCar.CarColliosion = false;
+                    collisionDetectionCar.CarCollision = false;
                     sphere.rigidbody.AddForce(Vector3.back * 40);
                     sphere.transform.RotateAround(transform.position, Vector3.up, -0.5f);
                 }
@@ -174,9 +174,9 @@ public class shooterScript : MonoBehaviour
             }
             if (joystick.position.y == -1 && joystick.position.x >= -1f && joystick.position.x <= -0.4f && !buttonRelease2)
             {
-                if (collisionDetectionCar.CarColliosion)
+                if (collisionDetectionCar.CarCollision)
                 {
-                    collisionDetectionCar.CarColliosion = false;
+                    collisionDetectionCar.CarCollision = false;
                     sphere.rigidbody.AddForce(Vector3.back * 40);
                     sphere.transform.RotateAround(transform.position, Vector3.up, 0.5f);
                 }
@@ -220,8 +220,8 @@ public class shooterScript : MonoBehaviour
             pressButtonForce = 1;
             cameraScript.timeDelay = 1;
             cameraScript.destroyMyBall = false;
-            cameraScript.instiatemyStuff = false;
-            cameraScript.blockMyCurser = false;
+            cameraScript.instantiateMyStuff = false;
+            cameraScript.blockMyCursor = false;
             PressTime = 1.0f;
             once = false;
             Debug.Log("Now intiate");
@@ -232,7 +232,7 @@ public class shooterScript : MonoBehaviour
     {
         // The arrow's yaw in degrees, from 0 to 360, is stored as the shot force.
         force = pointArrow.transform.eulerAngles.y;
-        TotalStokes++;
+        TotalStrokes++;
         GameObject camera = GameObject.FindWithTag("MainCamera");
         once = true;
         PressTime = 1.0f;

@@ -33,7 +33,7 @@ public class DriveTests
     public void FirstMoveAfterTouchingTheBallPushesItOnce()
     {
         string said = Play.Level1("hit Sphere car work", "hold 300 600", "hold 300 500", "wait 1");
-        Assert.False(collisionDetectionCar.CarColliosion);
+        Assert.False(collisionDetectionCar.CarCollision);
         Assert.Equal(0.8, Play.Find("Sphere").rigidbody.velocity.z, 4);
         Assert.Equal(1, Play.Count(said, "log Reset"));
     }

@@ -16,7 +16,7 @@ static class Play
         mainMenu.ScreenNo = 0;
         Time.timeScale = 1;
         cameraScript.gamePauseButton = false;
-        collisionDetectionCar.CarColliosion = false;
+        collisionDetectionCar.CarCollision = false;
         Host.Release();
         Console.SetOut(TextWriter.Null);
         Example.Start();
