@@ -259,19 +259,19 @@ public class cameraScript : MonoBehaviour
         Vector3 scale = new Vector3(Screen.width / 1280.0f, Screen.height / 800.0f, 1);
         GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 
-        GUIStyle bb = new GUIStyle(GUI.skin.label);
-        GUIStyle bbb = new GUIStyle(GUI.skin.label);
-        bbb.fontSize = 45;
-        bb.fontSize = 45;
-        bb.normal.textColor = Color.white;
-        bbb.normal.textColor = Color.white;
-        bb.font = mistral;
-        bbb.font = robotoBoldCondeced;
+        GUIStyle timeStyle = new GUIStyle(GUI.skin.label);
+        GUIStyle scoreStyle = new GUIStyle(GUI.skin.label);
+        scoreStyle.fontSize = 45;
+        timeStyle.fontSize = 45;
+        timeStyle.normal.textColor = Color.white;
+        scoreStyle.normal.textColor = Color.white;
+        timeStyle.font = mistral;
+        scoreStyle.font = robotoBoldCondeced;
 
         GUI.DrawTexture(new Rect(1010, 100, 270, 54), HitsTexture);
-        GUI.Label(new Rect(1125, 40, 250, 80), "TIME", bb);
+        GUI.Label(new Rect(1125, 40, 250, 80), "TIME", timeStyle);
         // Leading "0" assumes under ten minutes; seconds get two digits, so 65 s shows "01:05".
-        GUI.Label(new Rect(1120, 98, 250, 80), "0" + minutes + ":" + seconds.ToString("00"), bb);
+        GUI.Label(new Rect(1120, 98, 250, 80), "0" + minutes + ":" + seconds.ToString("00"), timeStyle);
 
         // The pause button is hidden once time is nearly out or the level is cleared, so pause
         // cannot stack on those screens.
@@ -392,8 +392,8 @@ public class cameraScript : MonoBehaviour
             }
             // Stops the countdown in Update so the score stays fixed.
             gameEnded = true;
-            GUI.Label(new Rect(460, 340, 340, 80), "SCORE: "+Gamescore, bbb);
-            GUI.Label(new Rect(460, 250, 340, 80), "HIGHSCORE: " + highScore, bbb);
+            GUI.Label(new Rect(460, 340, 340, 80), "SCORE: "+Gamescore, scoreStyle);
+            GUI.Label(new Rect(460, 250, 340, 80), "HIGHSCORE: " + highScore, scoreStyle);
 
 
             if (GUI.Button(new Rect(220, 450, 182, 62), "", myskin.customStyles[33]))

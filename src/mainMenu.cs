@@ -40,9 +40,9 @@ public class mainMenu : MonoBehaviour {
         Vector3 scale = new Vector3(Screen.width / 1280.0f, Screen.height / 800.0f, 1);
         GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 
-        GUIStyle bb = new GUIStyle(GUI.skin.label);
-        bb.normal.textColor = Color.grey;
-        bb.fontSize = 45;
+        GUIStyle labelStyle = new GUIStyle(GUI.skin.label);
+        labelStyle.normal.textColor = Color.grey;
+        labelStyle.fontSize = 45;
 
         if (ScreenNo == 0)
         {
