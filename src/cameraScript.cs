@@ -20,7 +20,7 @@ public class cameraScript : MonoBehaviour
     public Transform target;
     public Transform camera;
 	public Transform flag;
-    Vector3 abc = new Vector3(0, 0, 0);
+    Vector3 abc = Vector3.zero;
     Rect rect = new Rect(Screen.width - 200, 0, 200, 200);
     public static bool instantiateMyStuff = false;
     public static bool gamePauseButton = false;
@@ -256,7 +256,7 @@ public class cameraScript : MonoBehaviour
     {
         // All layout is authored for 1280x800 and scaled to the real screen; at 1920x1080 the
         // scale is 1.5 by 1.35.
-        Vector3 scale = new Vector3(Screen.width / 1280.0f, Screen.height / 800.0f, 1);
+        Vector3 scale = new Vector3(Screen.width / shooterScript.ScreenWidth, Screen.height / shooterScript.ScreenHeight, 1);
         GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 
         GUIStyle timeStyle = new GUIStyle(GUI.skin.label);

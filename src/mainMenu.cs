@@ -37,7 +37,7 @@ public class mainMenu : MonoBehaviour {
 	}
 
 	void OnGUI() {
-        Vector3 scale = new Vector3(Screen.width / 1280.0f, Screen.height / 800.0f, 1);
+        Vector3 scale = new Vector3(Screen.width / shooterScript.ScreenWidth, Screen.height / shooterScript.ScreenHeight, 1);
         GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 
         GUIStyle labelStyle = new GUIStyle(GUI.skin.label);

@@ -88,10 +88,9 @@ public class shooterScript : MonoBehaviour
     void OnGUI()
     {
         // Set a matrix which will handle scaling the IMGUI.
-        var Guimatrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(Screen.width / ScreenWidth, Screen.height / ScreenHeight, 1));
         // Must be set before any GUI call in this method so every item drawn afterwards uses the
         // scaled coordinates.
-        GUI.matrix = Guimatrix;
+        GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(Screen.width / ScreenWidth, Screen.height / ScreenHeight, 1));
 
         // This is our style for the IMGUI items. It is the same as the label type.
         GUIStyle thisStyle = new GUIStyle(GUI.skin.label);
@@ -212,7 +211,7 @@ public class shooterScript : MonoBehaviour
        // Once a shot is in progress (once is true), speeds at or below 1.3 count as stopped.
        if (rigidbody.velocity.magnitude <= 1.3 && once)
         {
-            rigidbody.velocity = new Vector3(0, 0, 0);
+            rigidbody.velocity = Vector3.zero;
             rigidbody.angularVelocity = Vector3.zero;
             buttonRelease1 = false;
             buttonRelease2 = false;
