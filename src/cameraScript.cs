@@ -467,7 +467,7 @@ public class cameraScript : MonoBehaviour
 
             // The ball resets only when the delay rounds to 3 and the ball has fully stopped; the
             // outer 1.3 check lets both pass only at speed 0.
-            if (Mathf.Round(                timeDelay  ) == 3)
+            if (Mathf.Round(timeDelay) == 3)
             {
                 if (target.rigidbody.velocity.magnitude <= 1.3)
                 {

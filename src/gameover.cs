@@ -4,10 +4,6 @@ using UnityEngine;
 public class gameover : MonoBehaviour
 {
 
-    public gameover()
-    {
-    }
-
     void OnCollisionEnter(Collision col)
     {
         // Any collision with this object ends the level by setting time to the game-over
